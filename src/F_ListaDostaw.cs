@@ -49,7 +49,7 @@ namespace ValmeTra {
                 }
                 ID = Convert.ToInt32(drv["ID"]);
             }
-            using (F_ListaDostawSzcz frmDostawaSzcz = new F_ListaDostawSzcz(fMain, ID)) {
+            using (F_ListaDostawSzczPoj frmDostawaSzcz = new F_ListaDostawSzczPoj(fMain, ID, -1)) {
                 frmDostawaSzcz.ShowDialog();
             }
         }
