@@ -399,10 +399,9 @@ namespace ValmeTra
 
             public void ExtractProductFromCode(string barcode)
             {
-                // The code and weight are cleared only when the barcode is at most 12 characters
-                // and lacks the prefix. Any longer barcode is parsed whatever its prefix.
-                if (barcode.Length <= 12 &&
-                    !barcode.StartsWith(_prefix))
+                // A barcode without the weighed-code prefix is not a weighed code, whatever its
+                // length: the code and weight are cleared.
+                if (!barcode.StartsWith(_prefix))
                 {
                     _code = "";
                     _weight = 0;

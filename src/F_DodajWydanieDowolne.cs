@@ -319,7 +319,7 @@ namespace ValmeTra
                 // The fields are read at fixed offsets: the code from index 2 for CodeLength
                 // characters, the weight from the five characters at index 7. The barcode must
                 // therefore be at least 12 characters long, or Substring throws.
-                if (barcode.Length > 12 || barcode.StartsWith(_prefix))
+                if (barcode.StartsWith(_prefix))
                 {
                     _code = barcode.Substring(2, _codeLength);
                     string weight = barcode.Substring(7, 5);

@@ -52,9 +52,8 @@ namespace ValmeTra {
 
         private void dgMain_MouseUp(object sender, MouseEventArgs e) {
             System.Windows.Forms.DataGrid.HitTestInfo hitTest = dgMain.HitTest(e.X, e.Y);
-            // Row 0 is never reselected here; a miss returns -1, and only rows above 0 change the
-            // selection.
-            if (hitTest.Row > 0) {
+            // A miss returns -1; every real row, the first one included, changes the selection.
+            if (hitTest.Row >= 0) {
                 dgMain.Select(hitTest.Row);
             }
         }
