@@ -98,9 +98,10 @@ namespace ValmeTra
             if (rw != null && 1 < Convert.ToDecimal(rw["Ilosc"]))
             {
                 rw["Ilosc"] = Convert.ToDecimal(rw["Ilosc"]) - 1;
-                // Changing the row directly does not refresh the bound text box, so the current
-                // item is reset to redraw the new quantity.
-                zam_tblDostawySzczPrzegBindingSource.ResetCurrentItem();
+                // Changing the row directly does not refresh the bound text box, so the bindings
+                // are reset to redraw the new quantity (under Mono resetting only the current item
+                // leaves the old text, which is then written back).
+                zam_tblDostawySzczPrzegBindingSource.ResetBindings(false);
                 tbIlosc.Focus();
             }
         }
@@ -111,7 +112,7 @@ namespace ValmeTra
             if (rw != null)
             {
                 rw["Ilosc"] = Convert.ToDecimal(rw["Ilosc"]) + 1;
-                zam_tblDostawySzczPrzegBindingSource.ResetCurrentItem();
+                zam_tblDostawySzczPrzegBindingSource.ResetBindings(false);
                 tbIlosc.Focus();
             }
         }

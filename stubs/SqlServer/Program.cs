@@ -442,7 +442,7 @@ namespace SqlServerStandIn
                     }
                     meta.Write(new byte[] { 0x6A, 17, 38, (byte)sizes[c] }, 0, 4);
                 }
-                else if (type == typeof(DateTime))
+                else if (type == typeof(DateTime) || type == typeof(DateOnly))
                 {
                     kinds[c] = Kind.DateTime;
                     meta.Write(new byte[] { 0x6F, 8 }, 0, 2);
@@ -507,7 +507,8 @@ namespace SqlServerStandIn
                     break;
                 case Kind.DateTime:
                     if (isNull) { data.WriteByte(0); break; }
-                    DateTime t = value is DateTimeOffset ? ((DateTimeOffset)value).DateTime : Convert.ToDateTime(value);
+                    DateTime t = value is DateOnly ? ((DateOnly)value).ToDateTime(TimeOnly.MinValue)
+                        : value is DateTimeOffset ? ((DateTimeOffset)value).DateTime : Convert.ToDateTime(value);
                     data.WriteByte(8);
                     data.Write(BitConverter.GetBytes((int)(t.Date - new DateTime(1900, 1, 1)).TotalDays), 0, 4);
                     data.Write(BitConverter.GetBytes((uint)Math.Round(t.TimeOfDay.Ticks * 300.0 / TimeSpan.TicksPerSecond)), 0, 4);

@@ -20,12 +20,18 @@ namespace ValmeTra.Tests
         [ThreadStatic]
         private static List<Exception> _bledy;
 
+        // Every form the test saw; all are disposed at its end, since Mono's finalizer of an
+        // undisposed form lays out its owner, whose fonts may already be finalized.
+        [ThreadStatic]
+        private static List<Form> _formy;
+
         public static void Run(Action body)
         {
             Exception blad = null;
             Thread watek = new Thread(() =>
             {
                 _bledy = new List<Exception>();
+                _formy = new List<Form>();
                 System.Windows.Forms.Timer straz = new System.Windows.Forms.Timer { Interval = 30000 };
                 straz.Tick += (s, e) =>
                 {
@@ -42,7 +48,8 @@ namespace ValmeTra.Tests
                     blad = e;
                 }
                 straz.Dispose();
-                foreach (Form f in Otwarte()) f.Dispose();
+                _formy.AddRange(Otwarte());
+                foreach (Form f in _formy) f.Dispose();
                 if (blad == null && _bledy.Count > 0) blad = _bledy[0];
             });
             watek.SetApartmentState(ApartmentState.STA);
@@ -78,6 +85,7 @@ namespace ValmeTra.Tests
         private static void Gdy(Predicate<Form> ktory, Action<Form> krok)
         {
             List<Exception> bledy = _bledy;
+            List<Form> formy = _formy;
             System.Windows.Forms.Timer zegar = new System.Windows.Forms.Timer { Interval = 100 };
             zegar.Tick += (s, e) =>
             {
@@ -87,6 +95,7 @@ namespace ValmeTra.Tests
                     if (o.Visible && ktory(o)) f = o;
                 }
                 if (f == null) return;
+                formy.Add(f);
                 zegar.Stop();
                 zegar.Dispose();
                 try
@@ -126,14 +135,20 @@ namespace ValmeTra.Tests
         {
             Button b = Pole<Button>(forma, przycisk);
             if (!b.Enabled) throw new InvalidOperationException(przycisk + " jest nieaktywny");
+            b.Focus();
             b.PerformClick();
         }
 
         public static F_Main Glowne()
         {
-            F_Main main = new F_Main();
-            main.Show();
-            return main;
+            return Pokaz(new F_Main());
+        }
+
+        public static T Pokaz<T>(T forma) where T : Form
+        {
+            _formy.Add(forma);
+            forma.Show();
+            return forma;
         }
 
         /// <summary>

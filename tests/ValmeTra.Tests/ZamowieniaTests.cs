@@ -39,8 +39,7 @@ namespace ValmeTra.Tests
             Ui.Run(() =>
             {
                 F_Main main = Ui.Glowne();
-                F_Wydanie w = new F_Wydanie(main, 1);
-                w.Show();
+                F_Wydanie w = Ui.Pokaz(new F_Wydanie(main, 1));
                 KliknijWiersz(w, 1);
                 KliknijWiersz(w, 0);
                 DataGrid dg = Ui.Pole<DataGrid>(w, "dgMain");
@@ -133,8 +132,7 @@ namespace ValmeTra.Tests
             Ui.Run(() =>
             {
                 F_Main main = Ui.Glowne();
-                F_Klienci kl = new F_Klienci(main, 1);
-                kl.Show();
+                F_Klienci kl = Ui.Pokaz(new F_Klienci(main, 1));
                 DataTable t = Tabela(kl, "zam_ZamowieniaKierowcy");
                 Assert.Equal(3, t.Rows.Count);
                 Assert.Equal("DELIKATES", t.Rows[0]["Akronim"]);
@@ -163,8 +161,7 @@ namespace ValmeTra.Tests
             Ui.Run(() =>
             {
                 F_Main main = Ui.Glowne();
-                F_Wydanie w = new F_Wydanie(main, 2);
-                w.Show();
+                F_Wydanie w = Ui.Pokaz(new F_Wydanie(main, 2));
                 DataTable t = Tabela(w, "zam_tblZamowienia_Wydania");
                 Assert.Equal(2, t.Rows.Count);
                 Assert.Equal("Boczek wędzony", t.Rows[0]["Nazwa"]);
@@ -196,8 +193,7 @@ namespace ValmeTra.Tests
         {
             Ui.Run(() =>
             {
-                F_DodajWydanie d = new F_DodajWydanie(Ui.Glowne(), 1, 1, "Schab wieprzowy", "10001");
-                d.Show();
+                F_DodajWydanie d = Ui.Pokaz(new F_DodajWydanie(Ui.Glowne(), 1, 1, "Schab wieprzowy", "10001"));
                 Assert.Equal(5m, Liczba(d, "lblZamowiono"));
                 Assert.Equal(0m, Liczba(d, "lblWydano"));
                 Assert.Equal("Dodano produkt", Skanuj(d, "2910001012507"));
@@ -212,8 +208,7 @@ namespace ValmeTra.Tests
         {
             Ui.Run(() =>
             {
-                F_DodajWydanie d = new F_DodajWydanie(Ui.Glowne(), 1, 1, "Schab wieprzowy", "10001");
-                d.Show();
+                F_DodajWydanie d = Ui.Pokaz(new F_DodajWydanie(Ui.Glowne(), 1, 1, "Schab wieprzowy", "10001"));
                 Assert.Equal("Błędna długość kodu", Skanuj(d, "291000101250"));
                 Assert.Equal("Błędna długość kodu", Skanuj(d, "29100010125077"));
                 Assert.Equal("Błędny kod wagowy", Skanuj(d, "2810001012507"));
@@ -230,8 +225,7 @@ namespace ValmeTra.Tests
             Ui.Ustawienia(prefix: "28", eanBezCyfry: "1", wagaZero: "1", automat: "1");
             Ui.Run(() =>
             {
-                F_DodajWydanie d = new F_DodajWydanie(Ui.Glowne(), 1, 1, "Schab wieprzowy", "10001");
-                d.Show();
+                F_DodajWydanie d = Ui.Pokaz(new F_DodajWydanie(Ui.Glowne(), 1, 1, "Schab wieprzowy", "10001"));
                 Assert.Equal("Błędna długość kodu", Skanuj(d, "2810001012507"));
                 Assert.Equal("Błędny kod wagowy", Skanuj(d, "291000101250"));
                 Assert.Equal("Dodano produkt", Skanuj(d, "281000102000", false));
@@ -246,8 +240,7 @@ namespace ValmeTra.Tests
         {
             Ui.Run(() =>
             {
-                F_DodajWydanie d = new F_DodajWydanie(Ui.Glowne(), 2, 1, "Schab wieprzowy", "10001");
-                d.Show();
+                F_DodajWydanie d = Ui.Pokaz(new F_DodajWydanie(Ui.Glowne(), 2, 1, "Schab wieprzowy", "10001"));
                 Assert.Equal(2m, Liczba(d, "lblWydano"));
                 Ui.Gdy<F_ListaWydan>(l =>
                 {
@@ -270,8 +263,7 @@ namespace ValmeTra.Tests
         {
             Ui.Run(() =>
             {
-                F_DodajWydanieDowolne d = new F_DodajWydanieDowolne(Ui.Glowne(), 1);
-                d.Show();
+                F_DodajWydanieDowolne d = Ui.Pokaz(new F_DodajWydanieDowolne(Ui.Glowne(), 1));
                 Assert.Equal(18m, Liczba(d, "lblZamowiono"));
                 Assert.Equal(0m, Liczba(d, "lblWydano"));
                 Assert.Equal("Dodano produkt", Skanuj(d, "2920002015005"));
