@@ -20,7 +20,7 @@ pg() { su postgres -c "psql -v ON_ERROR_STOP=1 -qAt -p $cport $*"; }
 pg "-c \"SELECT 1 FROM pg_roles WHERE rolname = 'valmetra'\"" | grep -q 1 \
     || pg "-c \"CREATE ROLE valmetra LOGIN PASSWORD 'valmetra'\""
 if [ "${2:-}" = fresh ]; then
-    pg "-c 'DROP DATABASE IF EXISTS $db'"
+    pg "-c 'DROP DATABASE IF EXISTS $db WITH (FORCE)'"
 fi
 if ! pg "-c \"SELECT 1 FROM pg_database WHERE datname = '$db'\"" | grep -q 1; then
     pg "-c 'CREATE DATABASE $db OWNER valmetra'"

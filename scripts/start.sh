@@ -5,4 +5,4 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/db.sh valmetra
 dotnet build -v q -nologo src >/dev/null
-exec mono src/bin/Debug/net48/ValmeTra.exe
+FONTCONFIG_FILE=$PWD/scripts/fonts.conf exec mono src/bin/Debug/net48/ValmeTra.exe

@@ -26,7 +26,7 @@ trap cleanup EXIT
 bash scripts/db.sh "$VALMETRA_TEST_DB" fresh || exit 1
 dotnet build -v q -nologo tests/ValmeTra.Tests || exit 1
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
-MONO_REGISTRY_PATH=$registry xvfb-run -a -s "-screen 0 800x600x24" \
+MONO_REGISTRY_PATH=$registry FONTCONFIG_FILE=$PWD/scripts/fonts.conf xvfb-run -a -s "-screen 0 800x600x24" \
     mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/ValmeTra.Tests/bin/Debug/net48/ValmeTra.Tests.dll -parallel none -noshadow | tee /tmp/valmetra-tests.log
 status=${PIPESTATUS[0]}

@@ -220,6 +220,7 @@ namespace SqlServerStandIn
             builder.Username = user;
             builder.Password = password;
             builder.Database = database;
+            builder.Pooling = false;
             try
             {
                 _pg = new NpgsqlConnection(builder.ConnectionString);
