@@ -266,28 +266,22 @@ namespace ValmeTra.ZamowieniaDataSetTableAdapters
 
         private object Scalar(string sql, params SqlParameter[] parameters)
         {
-            using (SqlCommand command = TableAdapterBase.Polecenie(_connection, sql, parameters))
-            {
-                _connection.Open();
-                try
-                {
-                    return command.ExecuteScalar();
-                }
-                finally
-                {
-                    _connection.Close();
-                }
-            }
+            return Wykonaj(command => command.ExecuteScalar(), sql, parameters);
         }
 
         private int NonQuery(string sql, params SqlParameter[] parameters)
+        {
+            return Wykonaj(command => command.ExecuteNonQuery(), sql, parameters);
+        }
+
+        private T Wykonaj<T>(Func<SqlCommand, T> execute, string sql, SqlParameter[] parameters)
         {
             using (SqlCommand command = TableAdapterBase.Polecenie(_connection, sql, parameters))
             {
                 _connection.Open();
                 try
                 {
-                    return command.ExecuteNonQuery();
+                    return execute(command);
                 }
                 finally
                 {

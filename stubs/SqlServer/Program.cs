@@ -228,7 +228,8 @@ namespace SqlServerStandIn
             }
             catch (Exception e)
             {
-                Send(Error(18456, 14, "Login failed for user '" + user + "'. " + e.Message), Done(0xFD, 0x0002, 0, 0));
+                PostgresException pe = e as PostgresException;
+                Send(Error(18456, 14, "Login failed for user '" + user + "'. " + (pe == null ? e.Message : pe.MessageText)), Done(0xFD, 0x0002, 0, 0));
                 return false;
             }
             Send(EnvChange(1, BVarchar(database), BVarchar("master")),
@@ -380,7 +381,7 @@ namespace SqlServerStandIn
                 int number = pe == null ? 50000 : pe.SqlState == "42P01" ? 208 : pe.SqlState == "42703" ? 207
                     : pe.SqlState == "23503" ? 547 : pe.SqlState == "23505" ? 2627 : pe.SqlState == "42601" ? 102 : 50000;
                 tokens.Clear();
-                tokens.Add(Error(number, 16, e.Message));
+                tokens.Add(Error(number, 16, pe == null ? e.Message : pe.MessageText));
                 tokens.Add(Done(done, (ushort)(rpc ? 0x0003 : 0x0002), 0, 0));
                 if (rpc)
                 {
