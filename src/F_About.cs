@@ -16,7 +16,7 @@ namespace ValmeTra
 		public F_About()
 		{
 			InitializeComponent();
-			lblWersja.Text = "Wersja " + Application.ProductVersion;
+			lblWersja.Text = "Wersja " + typeof( F_About ).Assembly.GetName().Version;
 		} // Konstruktor
 
 		private void btnClose_Click( object sender, EventArgs e )

@@ -56,6 +56,7 @@ namespace ValmeTra.Tests
                 {
                     otwarte = true;
                     Assert.Contains("ValmeTra", Ui.Pole<Label>(f, "lblNazwa").Text);
+                    Assert.Equal("Wersja 1.0.0.0", Ui.Pole<Label>(f, "lblWersja").Text);
                     Ui.Klik(f, "btnClose");
                 });
                 Ui.Klik(main, "btnAbout");
