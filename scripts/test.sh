@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds ValmeTra and its tests, starts PostgreSQL and the SQL Server stand-in with a fresh test
-# database, runs the tests under Mono and Xvfb (settings in a registry of their own), and stops
-# what it started.
+# database, runs the tests under Mono and Xvfb (with a home of their own, so the user's
+# settings in ~/.mono/registry stay as they were), and stops what it started.
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export VALMETRA_TEST_DB=valmetra_test
@@ -26,7 +26,7 @@ trap cleanup EXIT
 bash scripts/db.sh "$VALMETRA_TEST_DB" fresh || exit 1
 dotnet build -v q -nologo tests/ValmeTra.Tests || exit 1
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
-MONO_REGISTRY_PATH=$registry FONTCONFIG_FILE=$PWD/scripts/fonts.conf xvfb-run -a -s "-screen 0 800x600x24" \
+HOME=$registry MONO_REGISTRY_PATH=$registry FONTCONFIG_FILE=$PWD/scripts/fonts.conf xvfb-run -a -s "-screen 0 800x600x24" \
     mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/ValmeTra.Tests/bin/Debug/net48/ValmeTra.Tests.dll -parallel none -noshadow | tee /tmp/valmetra-tests.log
 status=${PIPESTATUS[0]}
