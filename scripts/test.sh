@@ -9,7 +9,7 @@ port=${SQLSERVER_PORT:-1433}
 
 pg_was_up=$(pg_lsclusters -h 2>/dev/null | awk '$4 == "online"' | head -1)
 stub_was_up=$( (exec 3<>/dev/tcp/127.0.0.1/"$port") 2>/dev/null && echo yes)
-registry=$(mktemp -d)
+home=$(mktemp -d)
 cleanup() {
     if [ -z "$stub_was_up" ] && [ -f /tmp/valmetra-sqlserver.pid ]; then
         kill "$(cat /tmp/valmetra-sqlserver.pid)" 2>/dev/null
@@ -19,14 +19,14 @@ cleanup() {
         read -r ver name _ < <(pg_lsclusters -h | head -1)
         pg_ctlcluster "$ver" "$name" stop 2>/dev/null
     fi
-    rm -rf "$registry"
+    rm -rf "$home"
 }
 trap cleanup EXIT
 
 bash scripts/db.sh "$VALMETRA_TEST_DB" fresh || exit 1
 dotnet build -v q -nologo tests/ValmeTra.Tests || exit 1
 packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
-HOME=$registry MONO_REGISTRY_PATH=$registry FONTCONFIG_FILE=$PWD/scripts/fonts.conf xvfb-run -a -s "-screen 0 800x600x24" \
+HOME=$home FONTCONFIG_FILE=$PWD/scripts/fonts.conf xvfb-run -a -s "-screen 0 800x600x24" \
     mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/ValmeTra.Tests/bin/Debug/net48/ValmeTra.Tests.dll -parallel none -noshadow | tee /tmp/valmetra-tests.log
 status=${PIPESTATUS[0]}
