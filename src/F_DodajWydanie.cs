@@ -412,8 +412,12 @@ namespace ValmeTra
                 //Waga
                 string strweight = barcode.Substring(7, 5);
                 // The five weight digits are scaled by DecimalPlaces. For example, "01250" with 3
-                // places gives 1250 / 10^3 = 1.25.
-                _weight = Convert.ToDouble(strweight);
+                // places gives 1250 / 10^3 = 1.25. Weight positions that are no number make it no
+                // weighed code: the code is cleared and the weight is 0.
+                if (!double.TryParse(strweight, out _weight))
+                {
+                    _code = "";
+                }
                 _weight = _weight / Math.Pow(10, _miejscaDzies);
             }
 

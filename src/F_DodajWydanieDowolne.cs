@@ -323,7 +323,12 @@ namespace ValmeTra
                 {
                     _code = barcode.Substring(2, _codeLength);
                     string weight = barcode.Substring(7, 5);
-                    _weight = Convert.ToDouble(weight);
+                    // Weight positions that are no number make it no weight barcode: an empty Code
+                    // and a weight of 0.
+                    if (!double.TryParse(weight, out _weight))
+                    {
+                        _code = "";
+                    }
                     // DecimalPlaces shifts the decimal point. For example, "01250" with 3 places
                     // gives 1.25.
                     _weight = _weight / Math.Pow(10, _miejscaDzies);

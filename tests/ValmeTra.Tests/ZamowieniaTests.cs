@@ -214,6 +214,7 @@ namespace ValmeTra.Tests
                 Assert.Equal("Błędny kod wagowy", Skanuj(d, "2810001012507"));
                 Assert.Equal("Nie ten produkt", Skanuj(d, "2910002012507"));
                 Assert.Equal("Błędny kod wagowy", Skanuj(d, "2910001000007"));
+                Assert.Equal("Błędny kod wagowy", Skanuj(d, "29100010X2507"));
                 Assert.Equal(0m, Liczba(d, "lblWydano"));
             });
             Assert.Equal(0, Wydania(1, "10001"));
@@ -270,6 +271,7 @@ namespace ValmeTra.Tests
                 Assert.Equal(1m, Liczba(d, "lblWydano"));
                 Assert.Equal("Problem z dodaniem produktu", Skanuj(d, "2999999012507"));
                 Assert.Equal("Błędny kod wagowy", Skanuj(d, "5910001012507"));
+                Assert.Equal("Błędny kod wagowy", Skanuj(d, "29200020X5005"));
                 Assert.Equal(1m, Liczba(d, "lblWydano"));
             });
             Assert.Equal(1.5m, Baza.Wartosc("SELECT w.Waga FROM zam_Wydania w JOIN zam_Produkty p ON p.ID = w.ID_Produktu " +
