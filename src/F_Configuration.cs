@@ -56,6 +56,7 @@ namespace ValmeTra
                 MessageBox.Show("Błąd połączenia" + "\r\n" +
                     "Ciąg: " + MaskPassword(_fMain.GetConnStr()));
             }
+            conn.Close();
             this.Close();
         }
 

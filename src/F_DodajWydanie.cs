@@ -348,6 +348,7 @@ namespace ValmeTra
         {
             F_ListaWydan f = new F_ListaWydan(_fMain, _ID_Zamowienia, _ID_Produktu);
             f.ShowDialog();
+            f.Dispose();
             // The list dialog may change the issues, so the totals are reloaded after it closes.
             PobierzSumeWydan();
         }

@@ -52,6 +52,7 @@ namespace ValmeTra
             DataRowView drvClient = (DataRowView)zamSumaZamKierBindingSource.Current;
             F_Klienci fKlienci = new F_Klienci(_fMain, Convert.ToInt32(drvClient["ID"]));
             fKlienci.ShowDialog();
+            fKlienci.Dispose();
         }
 
         //---------------- constructors ---------------

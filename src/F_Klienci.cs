@@ -64,6 +64,7 @@ namespace ValmeTra
 			DataRowView drClient = ( DataRowView )zamZamowieniaKierowcyBindingSource.Current;
 			F_Wydanie frmWydanie = new F_Wydanie( _fMain, Convert.ToInt32( drClient[ "ID" ] ) );
 			frmWydanie.ShowDialog();
+			frmWydanie.Dispose();
 		} // ChooseClient
 
 		private void btnBack_Click( object sender, EventArgs e )

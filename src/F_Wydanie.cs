@@ -28,6 +28,7 @@ namespace ValmeTra {
             DataRowView dr = (DataRowView)zamtblZamowieniaWydaniaBindingSource.Current;
             F_DodajWydanie frmPoz = new F_DodajWydanie(_fMain, _ID_Zamowienia, Convert.ToInt32(dr["ID_Produktu"]), Convert.ToString(dr["Nazwa"]), Convert.ToString(dr["Symbol"]));
             frmPoz.ShowDialog();
+            frmPoz.Dispose();
         }
 
         public F_Wydanie(F_Main frmMain, int ID_Zamowienia) {
@@ -61,6 +62,8 @@ namespace ValmeTra {
         private void btnDowolne_Click(object sender, EventArgs e) {
             F_DodajWydanieDowolne f = new F_DodajWydanieDowolne(_fMain, _ID_Zamowienia);
             f.ShowDialog();
+            f.Dispose();
+            LoadData();
         }
 
     }
