@@ -29,7 +29,7 @@ namespace ValmeTra
         private void InitializeComponent()
         {
             this.btnSaveExit = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnCancelExit = new System.Windows.Forms.Button();
             this.tabCtrl = new System.Windows.Forms.TabControl();
             this.tabLogowanie = new System.Windows.Forms.TabPage();
             this.tabParametry = new System.Windows.Forms.TabPage();
@@ -42,7 +42,7 @@ namespace ValmeTra
             this.lblDlugoscKoduProd = new System.Windows.Forms.Label();
             this.cbDlugoscKodu = new System.Windows.Forms.ComboBox();
             this.nudLiczbaMiejscDziesWagi = new System.Windows.Forms.NumericUpDown();
-            this.llblLiczbaMiejscDzies = new System.Windows.Forms.Label();
+            this.lblLiczbaMiejscDzies = new System.Windows.Forms.Label();
             this.tbPrefixKoduWag = new System.Windows.Forms.TextBox();
             this.lblPrefixKoduWag = new System.Windows.Forms.Label();
             this.tbPwd = new System.Windows.Forms.TextBox();
@@ -51,7 +51,7 @@ namespace ValmeTra
             this.lblLogin = new System.Windows.Forms.Label();
             this.tbDB = new System.Windows.Forms.TextBox();
             this.tbServer = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblDB = new System.Windows.Forms.Label();
             this.lblServer = new System.Windows.Forms.Label();
             this.tabCtrl.SuspendLayout();
             this.tabLogowanie.SuspendLayout();
@@ -67,14 +67,14 @@ namespace ValmeTra
             this.btnSaveExit.Text = "Zapisz i zamknij";
             this.btnSaveExit.Click += new System.EventHandler(this.btnSaveExit_Click);
             // 
-            // button1
+            // btnCancelExit
             // 
-            this.button1.Location = new System.Drawing.Point(124, 267);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(108, 24);
-            this.button1.TabIndex = 12;
-            this.button1.Text = "Anuluj i zamknij";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnCancelExit.Location = new System.Drawing.Point(124, 267);
+            this.btnCancelExit.Name = "btnCancelExit";
+            this.btnCancelExit.Size = new System.Drawing.Size(108, 24);
+            this.btnCancelExit.TabIndex = 12;
+            this.btnCancelExit.Text = "Anuluj i zamknij";
+            this.btnCancelExit.Click += new System.EventHandler(this.btnCancelExit_Click);
             // 
             // tabCtrl
             // 
@@ -94,7 +94,7 @@ namespace ValmeTra
             this.tabLogowanie.Controls.Add(this.lblLogin);
             this.tabLogowanie.Controls.Add(this.tbDB);
             this.tabLogowanie.Controls.Add(this.tbServer);
-            this.tabLogowanie.Controls.Add(this.label1);
+            this.tabLogowanie.Controls.Add(this.lblDB);
             this.tabLogowanie.Controls.Add(this.lblServer);
             this.tabLogowanie.Location = new System.Drawing.Point(0, 0);
             this.tabLogowanie.Name = "tabLogowanie";
@@ -112,7 +112,7 @@ namespace ValmeTra
             this.tabParametry.Controls.Add(this.lblDlugoscKoduProd);
             this.tabParametry.Controls.Add(this.cbDlugoscKodu);
             this.tabParametry.Controls.Add(this.nudLiczbaMiejscDziesWagi);
-            this.tabParametry.Controls.Add(this.llblLiczbaMiejscDzies);
+            this.tabParametry.Controls.Add(this.lblLiczbaMiejscDzies);
             this.tabParametry.Controls.Add(this.tbPrefixKoduWag);
             this.tabParametry.Controls.Add(this.lblPrefixKoduWag);
             this.tabParametry.Location = new System.Drawing.Point(0, 0);
@@ -205,14 +205,14 @@ namespace ValmeTra
             0,
             0});
             // 
-            // llblLiczbaMiejscDzies
+            // lblLiczbaMiejscDzies
             // 
-            this.llblLiczbaMiejscDzies.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
-            this.llblLiczbaMiejscDzies.Location = new System.Drawing.Point(7, 48);
-            this.llblLiczbaMiejscDzies.Name = "llblLiczbaMiejscDzies";
-            this.llblLiczbaMiejscDzies.Size = new System.Drawing.Size(173, 20);
-            this.llblLiczbaMiejscDzies.Text = "Liczba miejsc dzies. wagi:";
-            this.llblLiczbaMiejscDzies.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblLiczbaMiejscDzies.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
+            this.lblLiczbaMiejscDzies.Location = new System.Drawing.Point(7, 48);
+            this.lblLiczbaMiejscDzies.Name = "lblLiczbaMiejscDzies";
+            this.lblLiczbaMiejscDzies.Size = new System.Drawing.Size(173, 20);
+            this.lblLiczbaMiejscDzies.Text = "Liczba miejsc dzies. wagi:";
+            this.lblLiczbaMiejscDzies.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // tbPrefixKoduWag
             // 
@@ -284,14 +284,14 @@ namespace ValmeTra
             this.tbServer.Size = new System.Drawing.Size(144, 23);
             this.tbServer.TabIndex = 14;
             // 
-            // label1
+            // lblDB
             // 
-            this.label1.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
-            this.label1.Location = new System.Drawing.Point(-7, 61);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(72, 20);
-            this.label1.Text = "Baza:";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblDB.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
+            this.lblDB.Location = new System.Drawing.Point(-7, 61);
+            this.lblDB.Name = "lblDB";
+            this.lblDB.Size = new System.Drawing.Size(72, 20);
+            this.lblDB.Text = "Baza:";
+            this.lblDB.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // lblServer
             // 
@@ -309,7 +309,7 @@ namespace ValmeTra
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 294);
             this.Controls.Add(this.tabCtrl);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnCancelExit);
             this.Controls.Add(this.btnSaveExit);
             this.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
             this.MinimizeBox = false;
@@ -326,7 +326,7 @@ namespace ValmeTra
         #endregion
 
         private System.Windows.Forms.Button btnSaveExit;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnCancelExit;
         private System.Windows.Forms.TabControl tabCtrl;
         private System.Windows.Forms.TabPage tabLogowanie;
         private System.Windows.Forms.TextBox tbPwd;
@@ -335,7 +335,7 @@ namespace ValmeTra
         private System.Windows.Forms.Label lblLogin;
         private System.Windows.Forms.TextBox tbDB;
         private System.Windows.Forms.TextBox tbServer;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblDB;
         private System.Windows.Forms.Label lblServer;
         private System.Windows.Forms.TabPage tabParametry;
         private System.Windows.Forms.Label lblEanBezCyfryKontrolnej;
@@ -345,7 +345,7 @@ namespace ValmeTra
         private System.Windows.Forms.Label lblDlugoscKoduProd;
         private System.Windows.Forms.ComboBox cbDlugoscKodu;
         private System.Windows.Forms.NumericUpDown nudLiczbaMiejscDziesWagi;
-        private System.Windows.Forms.Label llblLiczbaMiejscDzies;
+        private System.Windows.Forms.Label lblLiczbaMiejscDzies;
         private System.Windows.Forms.TextBox tbPrefixKoduWag;
         private System.Windows.Forms.Label lblPrefixKoduWag;
         private System.Windows.Forms.Label lblWagaZero;

@@ -20,19 +20,19 @@ namespace ValmeTra
         private void btnSaveExit_Click(object sender, EventArgs e)
         {
 
-            string appAkey = _fMain.GetAppRegRoot();
+            string appRoot = _fMain.GetAppRegRoot();
 
-            Registry.SetValue(appAkey, "SQLServer", tbServer.Text);
-            Registry.SetValue(appAkey, "SQLDB", tbDB.Text);
-            Registry.SetValue(appAkey, "Login", tbLogin.Text);
-            Registry.SetValue(appAkey, "Pwd", tbPwd.Text);
-            Registry.SetValue(appAkey, "PrefixKodu", tbPrefixKoduWag.Text);
-            Registry.SetValue(appAkey, "MiejscaDziesWagi", nudLiczbaMiejscDziesWagi.Value.ToString());
-            Registry.SetValue(appAkey, "DlugoscKodu", cbDlugoscKodu.Text);
+            Registry.SetValue(appRoot, "SQLServer", tbServer.Text);
+            Registry.SetValue(appRoot, "SQLDB", tbDB.Text);
+            Registry.SetValue(appRoot, "Login", tbLogin.Text);
+            Registry.SetValue(appRoot, "Pwd", tbPwd.Text);
+            Registry.SetValue(appRoot, "PrefixKodu", tbPrefixKoduWag.Text);
+            Registry.SetValue(appRoot, "MiejscaDziesWagi", nudLiczbaMiejscDziesWagi.Value.ToString());
+            Registry.SetValue(appRoot, "DlugoscKodu", cbDlugoscKodu.Text);
             // Flags are stored as "0" or "1" strings, matching what the load code parses.
-            Registry.SetValue(appAkey, "AutomatycznieDodajProdukt", Convert.ToByte(cbAutomatyczneDodawanie.Checked).ToString());
-            Registry.SetValue(appAkey, "EANBezCyfryKontrolnej", Convert.ToByte(cbEANBezCyfry.Checked).ToString());
-            Registry.SetValue(appAkey, "WagaZeroNaIlosc", Convert.ToByte(this.cbWagaZero.Checked).ToString());
+            Registry.SetValue(appRoot, "AutomatycznieDodajProdukt", Convert.ToByte(cbAutomatyczneDodawanie.Checked).ToString());
+            Registry.SetValue(appRoot, "EANBezCyfryKontrolnej", Convert.ToByte(cbEANBezCyfry.Checked).ToString());
+            Registry.SetValue(appRoot, "WagaZeroNaIlosc", Convert.ToByte(this.cbWagaZero.Checked).ToString());
 
             // Runs after all registry writes, so the connection string below is built from the
             // values just saved, not the old ones.
@@ -98,7 +98,7 @@ namespace ValmeTra
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnCancelExit_Click(object sender, EventArgs e)
         {
             this.Close();
         }

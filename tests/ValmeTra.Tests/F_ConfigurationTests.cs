@@ -41,7 +41,7 @@ namespace ValmeTra.Tests
                     Assert.Equal("28", Ui.Pole<TextBox>(f, "tbPrefixKoduWag").Text);
                     Assert.True(Ui.Pole<CheckBox>(f, "cbEANBezCyfry").Checked);
                     Assert.False(Ui.Pole<CheckBox>(f, "cbWagaZero").Checked);
-                    Ui.Klik(f, "button1");
+                    Ui.Klik(f, "btnCancelExit");
                 });
                 Ui.Klik(main, "btnConfigure");
             });
@@ -84,7 +84,7 @@ namespace ValmeTra.Tests
                 {
                     Ui.Pole<TextBox>(f, "tbServer").Text = "inny-serwer";
                     Ui.Pole<TextBox>(f, "tbPwd").Text = "";
-                    Ui.Klik(f, "button1");
+                    Ui.Klik(f, "btnCancelExit");
                 });
                 Ui.Klik(main, "btnConfigure");
                 Assert.True(Ui.Pole<Button>(main, "btnShowOrders").Enabled);
