@@ -92,9 +92,9 @@ namespace ValmeTra
             cbDlugoscKodu.Text = dlugoscKodu == null ? "5" : dlugoscKodu;
             // Any stored value other than "0", including "1" or other text, checks the box;
             // missing means unchecked.
-            cbAutomatyczneDodawanie.Checked = (autoDod == null ? 0 : autoDod == "0" ? 0 : 1) == 1;
-            cbEANBezCyfry.Checked = (eanBez == null ? 0 : eanBez == "0" ? 0 : 1) == 1;
-            this.cbWagaZero.Checked = (wagaZero == null ? 0 : wagaZero == "0" ? 0 : 1) == 1;
+            cbAutomatyczneDodawanie.Checked = autoDod != null && autoDod != "0";
+            cbEANBezCyfry.Checked = eanBez != null && eanBez != "0";
+            this.cbWagaZero.Checked = wagaZero != null && wagaZero != "0";
 
         }
 

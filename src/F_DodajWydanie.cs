@@ -246,15 +246,15 @@ namespace ValmeTra
             String pref = (String)Microsoft.Win32.Registry.GetValue(sRootReg, "PrefixKodu", "29");
             String dziesiatki = (String)Microsoft.Win32.Registry.GetValue(sRootReg, "MiejscaDziesWagi", "3");
             String dlkod = (String)Microsoft.Win32.Registry.GetValue(sRootReg, "DlugoscKodu", "5");
-            String _AutomatycznieDodajProdukt = (String)Microsoft.Win32.Registry.GetValue(sRootReg, "AutomatycznieDodajProdukt", "0");
-            String _WagaZ = (String)Microsoft.Win32.Registry.GetValue(sRootReg, "WagaZeroNaIlosc", "0");
+            String regAutomatycznieDodajProdukt = (String)Microsoft.Win32.Registry.GetValue(sRootReg, "AutomatycznieDodajProdukt", "0");
+            String regWagaZeroNaIlosc = (String)Microsoft.Win32.Registry.GetValue(sRootReg, "WagaZeroNaIlosc", "0");
             // Any value other than "0" turns the option on, including an empty string.
-            _automatycznieDodajProdukt = ((_AutomatycznieDodajProdukt != null && _AutomatycznieDodajProdukt != "0") ? true : false);
-            String _EANBezCyfryKontrolnej = (String)Microsoft.Win32.Registry.GetValue(sRootReg, "EANBezCyfryKontrolnej", "0");
+            _automatycznieDodajProdukt = regAutomatycznieDodajProdukt != null && regAutomatycznieDodajProdukt != "0";
+            String regEANBezCyfryKontrolnej = (String)Microsoft.Win32.Registry.GetValue(sRootReg, "EANBezCyfryKontrolnej", "0");
             // The length is 12 only when the setting is exactly "1"; any other value or a missing
             // one gives 13.
-            dlugoscEAN = _EANBezCyfryKontrolnej != null ? (_EANBezCyfryKontrolnej == "1" ? 12 : 13) : 13;
-            _WagaZeroNaIlosc = ((_WagaZ != null && _WagaZ != "0") ? true : false);
+            dlugoscEAN = regEANBezCyfryKontrolnej != null ? (regEANBezCyfryKontrolnej == "1" ? 12 : 13) : 13;
+            _WagaZeroNaIlosc = regWagaZeroNaIlosc != null && regWagaZeroNaIlosc != "0";
             
             pr = new Product();
             pr.CodePrefix = (pref != null ? pref : "29");

@@ -54,10 +54,10 @@ namespace ValmeTra
             string regEANBezCyfr = (string)Microsoft.Win32.Registry.GetValue(RegRootKey, "EANBezCyfryKontrolnej", "0");
             string regWagaZeroNaIlosc = (string)Microsoft.Win32.Registry.GetValue(RegRootKey, "WagaZeroNaIlosc", "0");
 
-            _automatycznieDodajProdukt = (regAutomatycznieDodajProdukt == null || regAutomatycznieDodajProdukt == "0" ? false : true);
+            _automatycznieDodajProdukt = regAutomatycznieDodajProdukt != null && regAutomatycznieDodajProdukt != "0";
             // Only "1" drops the expected length to 12. Any other value keeps 13.
             dlugoscEAN = (regEANBezCyfr == null ? 13 : (regEANBezCyfr == "1" ? 12 : 13));
-            _WagaZeroNaIlosc = (regWagaZeroNaIlosc == null || regWagaZeroNaIlosc == "0" ? false : true);
+            _WagaZeroNaIlosc = regWagaZeroNaIlosc != null && regWagaZeroNaIlosc != "0";
 
             pr = new Product();
             pr.CodePrefix = regPrefixKodu == null ? "29" : regPrefixKodu;
@@ -394,7 +394,7 @@ namespace ValmeTra
 
 
                         // Each scan records a quantity of 1 together with the decoded weight.
-                        queriesTableAdapter.DodajProdukt(_ID_Zamowienia, _ID_Produktu, Convert.ToDecimal(1), Convert.ToDecimal(pr.Weight));
+                        queriesTableAdapter.DodajProdukt(_ID_Zamowienia, _ID_Produktu, 1, Convert.ToDecimal(pr.Weight));
                         // The totals are re-read after the insert, so the labels show the
                         // server-side sums.
                         PobierzSumeWydan();
